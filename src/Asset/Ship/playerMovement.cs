@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class playerMovement : MonoBehaviour
+{
+	public GameObject PlayerObject;
+
+	public GameObject PlayerParent;
+
+	private player playerScript;
+
+	private Rigidbody2D TempRB;
+
+	[NonSerialized]
+	public static float linearDrag;
+
+	public virtual void Start()
+	{
+		playerScript = (player)PlayerObject.GetComponent(typeof(player));
+		TempRB = (Rigidbody2D)GetComponent(typeof(Rigidbody2D));
+		linearDrag = 0f;
+	}
+
+	public virtual void FixedUpdate()
+	{
+		if (UnityEngine.Input.GetAxis("Vertical") == 1f && (UnityEngine.Object)PlayerObject != (UnityEngine.Object)null)
+		{
+			TempRB.AddForce(transform.up * (float)(5 * player.totalSpeed) * UnityEngine.Input.GetAxis("Vertical") * UnityEngine.Time.deltaTime);
+			player.playerDirection = transform.localRotation.eulerAngles.z;
+		}
+		if (UnityEngine.Input.GetAxis("Horizontal") != 0f && (UnityEngine.Object)PlayerObject != (UnityEngine.Object)null)
+		{
+			transform.RotateAround(PlayerObject.transform.position, UnityEngine.Vector3.forward, 50 * player.totalMobility * (0f - UnityEngine.Input.GetAxis("Horizontal")) * UnityEngine.Time.deltaTime);
+		}
+	}
+
+	public virtual void Update()
+	{
+		if (linearDrag == 1f)
+		{
+			TempRB.drag = 1f;
+		}
+		else
+		{
+			TempRB.drag = 0.2f;
+		}
+		player.speedVector = TempRB.velocity;
+	}
+}
