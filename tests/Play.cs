@@ -1,0 +1,42 @@
+// Each test starts from a freshly loaded scene 0 and plays it by the host's commands; the game's state is static,
+// so tests run one at a time.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play
+{
+    protected Play()
+    {
+        player.persistance = 1;
+        foreach (string axis in new[] { "Vertical", "Horizontal", "Fire1" })
+        {
+            Input.SetAxis(axis, 0f);
+        }
+        Game.Load();
+        Run("frames 1");
+    }
+
+    protected static string Run(params string[] commands)
+    {
+        string output = string.Concat(commands.Select(Game.Run));
+        Assert.DoesNotContain("error", output);
+        return output;
+    }
+
+    // What `show NAME` prints: count, x, y, angle, velocity x, velocity y.
+    protected static float[] Show(string name)
+    {
+        string[] words = Run("show " + name).Replace(",", "").Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        return words.Length < 3 ? new[] { float.Parse(words[0]) } : new[] { 0, 3, 4, 6, 8, 9 }.Select(i => float.Parse(words[i], CultureInfo.InvariantCulture)).ToArray();
+    }
+
+    protected static int Count(string name)
+    {
+        return (int)Show(name)[0];
+    }
+}
