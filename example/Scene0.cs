@@ -62,8 +62,26 @@ public static class Scene0
             destroy.objectParticles = objectParticles;
             destroy.shipParticles = shipParticles;
         }
+        asteroids[2].AddComponent<largeDustTrail>().particleDust = Particle("particleDust", "particleDustLarge");
         GameObject[] stars = { Prefab("star1"), Prefab("star2") };
         var drifting = new List<GameObject>(ores) { asteroids[0], asteroids[1], asteroids[2], objectParticles[1], objectParticles[4], objectParticles[7] };
+
+        // The ship's three weapons and their shots.
+        GameObject energyDust = Particle("energyDust", "weaponParticle");
+        GameObject energyTrail = Particle("energyTrail", "weaponParticle");
+        string[] shots = { "singleBlast", "dualBlast", "smallMissile" };
+        for (int i = 0; i < shots.Length; i++)
+        {
+            GameObject shot = Prefab(shots[i], "Projectile");
+            shot.AddComponent<Rigidbody2D>();
+            var trail = shot.AddComponent<weaponParticle>();
+            trail.energyDust = energyDust;
+            trail.energyTrail = energyTrail;
+            drifting.Add(shot);
+            var weapon = Make(shots[i] + "Weapon", shipParts, (i - 1) * 0.05f, 0.1f).AddComponent<weaponFire>();
+            weapon.PlayerObject = acornPod;
+            weapon.projectile = shot;
+        }
         foreach (GameObject touching in drifting)
         {
             touching.AddComponent<Collider2D>();

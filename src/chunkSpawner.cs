@@ -101,13 +101,13 @@ public class chunkSpawner : MonoBehaviour
 			{
 				temp = new Vector3(transform.position.x + UnityEngine.Random.Range(-spawnRange, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), 0f);
 			}
-			index = UnityEngine.Random.Range(0, 1);
+			index = UnityEngine.Random.Range(0, 2);
 			if (starCount > 0)
 			{
 				spawned = Instantiate(Stars[index], temp, Quaternion.identity);
 				spawned.transform.parent = StarParent.transform;
 			}
-			index = UnityEngine.Random.Range(0, 2);
+			index = UnityEngine.Random.Range(0, 3);
 			if (asteroidCount > 0)
 			{
 				spawned = Instantiate(Asteroids[index], temp, Quaternion.identity);

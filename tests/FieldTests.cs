@@ -9,6 +9,7 @@ public class FieldTests : Play
     {
         Assert.Equal(400, Count("star1(Clone)") + Count("star2(Clone)"));
         Assert.Equal(80, Count("smallAsteroid(Clone)") + Count("mediumAsteroid(Clone)") + Count("largeAsteroid(Clone)"));
+        Assert.True(Count("star2(Clone)") > 0 && Count("largeAsteroid(Clone)") > 0);
 
         Run("axis Vertical 1");
         while (Show("PlayerParent")[2] < 15f)

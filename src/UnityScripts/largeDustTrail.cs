@@ -12,6 +12,6 @@ public class largeDustTrail : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        
+        Instantiate(particleDust, this.transform.position, this.transform.rotation);
     }
 }

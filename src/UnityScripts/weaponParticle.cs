@@ -27,10 +27,10 @@ public class weaponParticle : MonoBehaviour
         }
         if(this.gameObject.name == "smallMissile(Clone)")
         {
+            spread = 15;
             initialSpread();
             InvokeRepeating("dustSpawn", 0.05f, 0.05f);
             InvokeRepeating("trailSpawn",0.1f,0.1f);
-            spread = 15;
         }
         tempRotation = (int)this.transform.rotation.z;
         dustTime = (int)tempDustTime;
