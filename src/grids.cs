@@ -8,7 +8,7 @@ public class grids : MonoBehaviour
 
 	public virtual void OnTriggerEnter2D(Collider2D temp)
 	{
-		if (temp.gameObject.name == "shipEdge (Clone)")
+		if (temp.gameObject.name == "shipEdge(Clone)")
 		{
 			gameObject.SetActive(false);
 		}

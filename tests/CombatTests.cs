@@ -8,7 +8,7 @@ public class CombatTests : Play
 
     static int OreClones() => ores.Sum(ore => Count(ore + "Ore(Clone)"));
 
-    static Rigidbody2D Body(string name) => (Rigidbody2D)GameObject.Find(name).GetComponent(typeof(Rigidbody2D));
+    static Rigidbody2D Body(string name) => (Rigidbody2D)Script(name, typeof(Rigidbody2D));
 
     // Fires one volley and shoots a small asteroid with the single blast.
     static void Mine()

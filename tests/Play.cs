@@ -12,7 +12,9 @@ public abstract class Play
 {
     protected Play()
     {
+        // A fresh game: what a restart keeps from the last test goes back to its first value.
         player.persistance = 1;
+        foundryMenuButtons.innerCollider = 0;
         foreach (string axis in new[] { "Vertical", "Horizontal", "Fire1" })
         {
             Input.SetAxis(axis, 0f);
@@ -33,6 +35,11 @@ public abstract class Play
     {
         string[] words = Run("show " + name).Replace(",", "").Split(' ', StringSplitOptions.RemoveEmptyEntries);
         return words.Length < 3 ? new[] { float.Parse(words[0]) } : new[] { 0, 3, 4, 6, 8, 9 }.Select(i => float.Parse(words[i], CultureInfo.InvariantCulture)).ToArray();
+    }
+
+    protected static Component Script(string name, System.Type type)
+    {
+        return GameObject.Find(name).GetComponent(type);
     }
 
     protected static int Count(string name)
