@@ -4,11 +4,7 @@ using Xunit;
 
 public class CombatTests : Play
 {
-    static readonly string[] ores = { "copper", "silver", "gold", "diamond", "uranium", "silicon", "crystal", "magnesium", "fluorite" };
-
     static int OreClones() => ores.Sum(ore => Count(ore + "Ore(Clone)"));
-
-    static Rigidbody2D Body(string name) => (Rigidbody2D)Script(name, typeof(Rigidbody2D));
 
     // Fires one volley and shoots a small asteroid with the single blast.
     static void Mine()
@@ -66,8 +62,8 @@ public class CombatTests : Play
         string ore = ores.First(name => Count(name + "Ore(Clone)") == 1);
         Run("enter AcornPod " + ore + "Ore(Clone)");
         Assert.Equal(0, OreClones());
-        Assert.Equal(1, (int)typeof(player).GetField(char.ToUpper(ore[0]) + ore.Substring(1)).GetValue(null));
-        Assert.Equal(1, ores.Sum(name => (int)typeof(player).GetField(char.ToUpper(name[0]) + name.Substring(1)).GetValue(null)));
+        Assert.Equal(1, (int)Ore(ore).GetValue(null));
+        Assert.Equal(1, ores.Sum(name => (int)Ore(name).GetValue(null)));
     }
 
     [Fact]

@@ -3,13 +3,11 @@ using Xunit;
 
 public class FoundryTests : Play
 {
-    static float Drag() => ((Rigidbody2D)Script("PlayerParent", typeof(Rigidbody2D))).drag;
-
     [Fact]
     public void DockingSlowsTheShipOpensTheMenuAndTheStoreOnlyInsideTheInnerRing()
     {
         Run("enter AcornPod foundryCenter", "frames 1");
-        Assert.Equal(1f, Drag());
+        Assert.Equal(1f, Body("PlayerParent").drag);
         Assert.Equal((1, 0), (Count("foundryMenu"), Count("foundryLocator")));
         Run("click storeButton");
         Assert.Equal(0, Count("store"));
@@ -17,7 +15,7 @@ public class FoundryTests : Play
         Assert.Equal((1, 1, 1), (Count("store"), Count("storeCloseButton"), Count("foundryOreMenu")));
 
         Run("exit AcornPod foundryInnerCollider", "exit AcornPod foundryCenter", "frames 1");
-        Assert.Equal(0.2f, Drag());
+        Assert.Equal(0.2f, Body("PlayerParent").drag);
         Assert.Equal((0, 0, 0, 0), (Count("store"), Count("storeCloseButton"), Count("foundryMenu"), Count("foundryOreMenu")));
         Assert.Equal(1, Count("foundryLocator"));
     }
@@ -45,17 +43,16 @@ public class FoundryTests : Play
     [Fact]
     public void OreSellsOneOrAllAtItsPrice()
     {
-        string[] ores = { "Copper", "Silver", "Gold", "Diamond", "Uranium", "Silicon", "Crystal", "Magnesium", "Fluorite" };
         int[] prices = { 1, 5, 10, 35, 50, 75, 100, 200, 500 };
         Run("enter AcornPod foundryCenter", "click sellOreButton");
         for (int i = 0; i < ores.Length; i++)
         {
-            typeof(player).GetField(ores[i]).SetValue(null, 1);
+            Ore(ores[i]).SetValue(null, 1);
             player.Kascade = 250;
-            Run("click " + ores[i].ToLower() + "OneButton", "click " + ores[i].ToLower() + "OneButton");
+            Run("click " + ores[i] + "OneButton", "click " + ores[i] + "OneButton");
             Assert.Equal(250 + prices[i], player.Kascade);
-            Assert.Equal(0, (int)typeof(player).GetField(ores[i]).GetValue(null));
-            typeof(player).GetField(ores[i]).SetValue(null, 2);
+            Assert.Equal(0, (int)Ore(ores[i]).GetValue(null));
+            Ore(ores[i]).SetValue(null, 2);
         }
         player.Kascade = 0;
         Run("click sellAllButton");

@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -37,9 +38,17 @@ public abstract class Play
         return words.Length < 3 ? new[] { float.Parse(words[0]) } : new[] { 0, 3, 4, 6, 8, 9 }.Select(i => float.Parse(words[i], CultureInfo.InvariantCulture)).ToArray();
     }
 
-    protected static Component Script(string name, System.Type type)
+    protected static readonly string[] ores = { "copper", "silver", "gold", "diamond", "uranium", "silicon", "crystal", "magnesium", "fluorite" };
+
+    // The player's count of an ore, by the ore's name.
+    protected static FieldInfo Ore(string ore)
     {
-        return GameObject.Find(name).GetComponent(type);
+        return typeof(player).GetField(char.ToUpper(ore[0]) + ore.Substring(1));
+    }
+
+    protected static Rigidbody2D Body(string name)
+    {
+        return (Rigidbody2D)GameObject.Find(name).GetComponent(typeof(Rigidbody2D));
     }
 
     protected static int Count(string name)

@@ -11,7 +11,7 @@ public class ShipTests : Play
         Assert.True(ship[2] > 0f && ship[5] > 0f);
         Assert.Equal(0f, ship[1]);
         Assert.Equal(ship[5], player.speedVector.y, 3);
-        Assert.Equal(0.2f, ((Rigidbody2D)Script("PlayerParent", typeof(Rigidbody2D))).drag);
+        Assert.Equal(0.2f, Body("PlayerParent").drag);
 
         Run("axis Vertical 0", "axis Horizontal 1", "frames 10");
         Assert.Equal(340f, Show("PlayerParent")[3], 2);
