@@ -47,6 +47,13 @@ public class ShipTests : Play
         GameObject edge = GameObject.Find("shipEdge(Clone)");
         Assert.Equal("ShipParts", edge.transform.parent.name);
 
+        // A ship that starts away from the origin gets its edges about the pod, the bottom one under it.
+        Game.Load();
+        GameObject.Find("PlayerParent").transform.position = new Vector3(3f, 0f, 0f);
+        Run("frames 1");
+        Assert.All(Engine.FindAll("shipEdge(Clone)"), e => Assert.Equal(3f, e.transform.position.x, 0.1f));
+        edge = GameObject.Find("shipEdge(Clone)");
+
         Object.Destroy(GameObject.Find("AcornPod"));
         Run("frames 2");
         Assert.Null(edge.GetComponent(typeof(shipPart)));

@@ -29,7 +29,7 @@ public class shipPart : MonoBehaviour
 			Instantiate(shipEdgeObject, tempVector, Quaternion.Euler(0f, 0f, 90f), shipPartsParent.transform);
 			tempVector.x += 0.174f;
 			Instantiate(shipEdgeObject, tempVector, Quaternion.Euler(0f, 0f, -90f), shipPartsParent.transform);
-			tempVector.x = 0f;
+			tempVector.x -= 0.087f;
 			tempVector.y -= 0.087f;
 			Instantiate(shipEdgeObject, tempVector, Quaternion.Euler(0f, 0f, 180f), shipPartsParent.transform);
 		}
