@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -191,113 +190,113 @@ public class player : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.Label(new Rect(725f, 279f, 725f, 279f), RuntimeServices.op_Addition(string.Empty, totalHealth));
-		GUI.Label(new Rect(725f, 293f, 725f, 293f), RuntimeServices.op_Addition(string.Empty, totalShield));
-		GUI.Label(new Rect(725f, 307f, 725f, 307f), RuntimeServices.op_Addition(string.Empty, totalAttack));
-		GUI.Label(new Rect(725f, 321f, 725f, 321f), RuntimeServices.op_Addition(string.Empty, totalMobility));
-		GUI.Label(new Rect(725f, 349f, 725f, 349f), RuntimeServices.op_Addition(string.Empty, totalHull));
-		GUI.Label(new Rect(725f, 363f, 725f, 363f), RuntimeServices.op_Addition(string.Empty, totalSpeed));
-		GUI.Label(new Rect(725f, 377f, 725f, 377f), RuntimeServices.op_Addition(string.Empty, totalCargo));
-		GUI.Label(new Rect(725f, 391f, 725f, 391f), RuntimeServices.op_Addition(string.Empty, totalFireRate));
+		GUI.Label(new Rect(725f, 279f, 725f, 279f), "" + totalHealth);
+		GUI.Label(new Rect(725f, 293f, 725f, 293f), "" + totalShield);
+		GUI.Label(new Rect(725f, 307f, 725f, 307f), "" + totalAttack);
+		GUI.Label(new Rect(725f, 321f, 725f, 321f), "" + totalMobility);
+		GUI.Label(new Rect(725f, 349f, 725f, 349f), "" + totalHull);
+		GUI.Label(new Rect(725f, 363f, 725f, 363f), "" + totalSpeed);
+		GUI.Label(new Rect(725f, 377f, 725f, 377f), "" + totalCargo);
+		GUI.Label(new Rect(725f, 391f, 725f, 391f), "" + totalFireRate);
 		if (Kascade < 10)
 		{
-			GUI.Label(new Rect(185f, 575f, 185f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(185f, 575f, 185f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 10 && Kascade < 100)
 		{
-			GUI.Label(new Rect(178f, 575f, 178f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(178f, 575f, 178f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 100 && Kascade < 1000)
 		{
-			GUI.Label(new Rect(171f, 575f, 171f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(171f, 575f, 171f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 1000 && Kascade < 10000)
 		{
-			GUI.Label(new Rect(164f, 575f, 164f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(164f, 575f, 164f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 10000 && Kascade < 100000)
 		{
-			GUI.Label(new Rect(157f, 575f, 157f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(157f, 575f, 157f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 100000 && Kascade < 1000000)
 		{
-			GUI.Label(new Rect(150f, 575f, 150f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(150f, 575f, 150f, 575f), "" + Kascade);
 		}
 		if (Kascade >= 1000000 && Kascade < 10000000)
 		{
-			GUI.Label(new Rect(143f, 575f, 143f, 575f), RuntimeServices.op_Addition(string.Empty, Kascade));
+			GUI.Label(new Rect(143f, 575f, 143f, 575f), "" + Kascade);
 		}
 		if (Copper < 10)
 		{
-			GUI.Label(new Rect(468f, 534f, 468f, 534f), RuntimeServices.op_Addition("0", Copper));
+			GUI.Label(new Rect(468f, 534f, 468f, 534f), "0" + Copper);
 		}
 		if (Copper >= 10)
 		{
-			GUI.Label(new Rect(468f, 534f, 468f, 534f), RuntimeServices.op_Addition(string.Empty, Copper));
+			GUI.Label(new Rect(468f, 534f, 468f, 534f), "" + Copper);
 		}
 		if (Silver < 10)
 		{
-			GUI.Label(new Rect(468f, 547f, 468f, 547f), RuntimeServices.op_Addition("0", Silver));
+			GUI.Label(new Rect(468f, 547f, 468f, 547f), "0" + Silver);
 		}
 		if (Silver >= 10)
 		{
-			GUI.Label(new Rect(468f, 547f, 468f, 547f), RuntimeServices.op_Addition(string.Empty, Silver));
+			GUI.Label(new Rect(468f, 547f, 468f, 547f), "" + Silver);
 		}
 		if (Gold < 10)
 		{
-			GUI.Label(new Rect(468f, 560f, 468f, 560f), RuntimeServices.op_Addition("0", Gold));
+			GUI.Label(new Rect(468f, 560f, 468f, 560f), "0" + Gold);
 		}
 		if (Gold >= 10)
 		{
-			GUI.Label(new Rect(468f, 560f, 468f, 560f), RuntimeServices.op_Addition(string.Empty, Gold));
+			GUI.Label(new Rect(468f, 560f, 468f, 560f), "" + Gold);
 		}
 		if (Diamond < 10)
 		{
-			GUI.Label(new Rect(468f, 573f, 468f, 573f), RuntimeServices.op_Addition("0", Diamond));
+			GUI.Label(new Rect(468f, 573f, 468f, 573f), "0" + Diamond);
 		}
 		if (Diamond >= 10)
 		{
-			GUI.Label(new Rect(468f, 573f, 468f, 573f), RuntimeServices.op_Addition(string.Empty, Diamond));
+			GUI.Label(new Rect(468f, 573f, 468f, 573f), "" + Diamond);
 		}
 		if (Uranium < 10)
 		{
-			GUI.Label(new Rect(560f, 521f, 560f, 521f), RuntimeServices.op_Addition("0", Uranium));
+			GUI.Label(new Rect(560f, 521f, 560f, 521f), "0" + Uranium);
 		}
 		if (Uranium >= 10)
 		{
-			GUI.Label(new Rect(560f, 521f, 560f, 521f), RuntimeServices.op_Addition(string.Empty, Uranium));
+			GUI.Label(new Rect(560f, 521f, 560f, 521f), "" + Uranium);
 		}
 		if (Silicon < 10)
 		{
-			GUI.Label(new Rect(560f, 534f, 560f, 534f), RuntimeServices.op_Addition("0", Silicon));
+			GUI.Label(new Rect(560f, 534f, 560f, 534f), "0" + Silicon);
 		}
 		if (Silicon >= 10)
 		{
-			GUI.Label(new Rect(560f, 534f, 560f, 534f), RuntimeServices.op_Addition(string.Empty, Silicon));
+			GUI.Label(new Rect(560f, 534f, 560f, 534f), "" + Silicon);
 		}
 		if (Crystal < 10)
 		{
-			GUI.Label(new Rect(560f, 547f, 560f, 534f), RuntimeServices.op_Addition("0", Crystal));
+			GUI.Label(new Rect(560f, 547f, 560f, 534f), "0" + Crystal);
 		}
 		if (Crystal >= 10)
 		{
-			GUI.Label(new Rect(560f, 547f, 560f, 534f), RuntimeServices.op_Addition(string.Empty, Crystal));
+			GUI.Label(new Rect(560f, 547f, 560f, 534f), "" + Crystal);
 		}
 		if (Magnesium < 10)
 		{
-			GUI.Label(new Rect(560f, 560f, 560f, 560f), RuntimeServices.op_Addition("0", Magnesium));
+			GUI.Label(new Rect(560f, 560f, 560f, 560f), "0" + Magnesium);
 		}
 		if (Magnesium >= 10)
 		{
-			GUI.Label(new Rect(560f, 560f, 560f, 560f), RuntimeServices.op_Addition(string.Empty, Magnesium));
+			GUI.Label(new Rect(560f, 560f, 560f, 560f), "" + Magnesium);
 		}
 		if (Fluorite < 10)
 		{
-			GUI.Label(new Rect(560f, 573f, 560f, 573f), RuntimeServices.op_Addition("0", Fluorite));
+			GUI.Label(new Rect(560f, 573f, 560f, 573f), "0" + Fluorite);
 		}
 		if (Fluorite >= 10)
 		{
-			GUI.Label(new Rect(560f, 573f, 560f, 573f), RuntimeServices.op_Addition(string.Empty, Fluorite));
+			GUI.Label(new Rect(560f, 573f, 560f, 573f), "" + Fluorite);
 		}
 	}
 }
