@@ -29,9 +29,9 @@ public class shipLevelBuy : MonoBehaviour
 	{
 		localLevelBuyPeriod.SetActive(true);
 		buyTime += UnityEngine.Time.deltaTime;
-		scaleFactor = buyTime / (float)maxBuyTime * 15f;
+		scaleFactor = buyTime / maxBuyTime * 15f;
 		localLevelBuyPeriod.transform.localScale = new Vector3(scaleFactor, 1f, 1f);
-		if (!(buyTime <= (float)maxBuyTime))
+		if (!(buyTime <= maxBuyTime))
 		{
 			buyTime = 0f;
 			localLevelBuyPeriod.SetActive(false);

@@ -80,18 +80,18 @@ public class storeMenuButtons : MonoBehaviour
 
 	public virtual IEnumerator resetMenus()
 	{
-		if ((UnityEngine.Object)localButtonActiveObject != (UnityEngine.Object)null)
+		if (localButtonActiveObject != null)
 		{
 			localButtonActiveObject.SetActive(false);
 		}
-		if ((UnityEngine.Object)localMenuObject != (UnityEngine.Object)null)
+		if (localMenuObject != null)
 		{
 			localMenuObject.SetActive(false);
 		}
 		if ((buttonPressed == 1 && name == "weaponShopButton") || (buttonPressed == 2 && name == "itemShopButton") || (buttonPressed == 3 && name == "shipUpgradesButton") || (buttonPressed == 4 && name == "shipCustomizationButton"))
 		{
 			localButtonActiveObject.SetActive(true);
-			if ((UnityEngine.Object)localMenuObject != (UnityEngine.Object)null)
+			if (localMenuObject != null)
 			{
 				localMenuObject.SetActive(true);
 			}

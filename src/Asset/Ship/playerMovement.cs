@@ -24,12 +24,12 @@ public class playerMovement : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if (UnityEngine.Input.GetAxis("Vertical") == 1f && (UnityEngine.Object)PlayerObject != (UnityEngine.Object)null)
+		if (UnityEngine.Input.GetAxis("Vertical") == 1f && PlayerObject != null)
 		{
-			TempRB.AddForce(transform.up * (float)(5 * player.totalSpeed) * UnityEngine.Input.GetAxis("Vertical") * UnityEngine.Time.deltaTime);
+			TempRB.AddForce(transform.up * (5 * player.totalSpeed) * UnityEngine.Input.GetAxis("Vertical") * UnityEngine.Time.deltaTime);
 			player.playerDirection = transform.localRotation.eulerAngles.z;
 		}
-		if (UnityEngine.Input.GetAxis("Horizontal") != 0f && (UnityEngine.Object)PlayerObject != (UnityEngine.Object)null)
+		if (UnityEngine.Input.GetAxis("Horizontal") != 0f && PlayerObject != null)
 		{
 			transform.RotateAround(PlayerObject.transform.position, UnityEngine.Vector3.forward, 50 * player.totalMobility * (0f - UnityEngine.Input.GetAxis("Horizontal")) * UnityEngine.Time.deltaTime);
 		}

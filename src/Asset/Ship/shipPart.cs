@@ -37,7 +37,7 @@ public class shipPart : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((UnityEngine.Object)PlayerObject == (UnityEngine.Object)null)
+		if (PlayerObject == null)
 		{
 			UnityEngine.Object.Destroy(this);
 		}
