@@ -36,28 +36,28 @@ public class chunkSpawner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(transform.position.x <= player.spawnRangeX.y - 5f))
+		if (transform.position.x > player.spawnRangeX.y - 5f)
 		{
 			state = 1;
 			Spawn(0);
 			player.spawnRangeX.x += spawnRange;
 			player.spawnRangeX.y += spawnRange;
 		}
-		if (!(transform.position.x >= player.spawnRangeX.x + 5f))
+		if (transform.position.x < player.spawnRangeX.x + 5f)
 		{
 			state = 0;
 			Spawn(0);
 			player.spawnRangeX.x -= spawnRange;
 			player.spawnRangeX.y -= spawnRange;
 		}
-		if (!(transform.position.y <= player.spawnRangeY.y - 5f))
+		if (transform.position.y > player.spawnRangeY.y - 5f)
 		{
 			state = 1;
 			Spawn(1);
 			player.spawnRangeY.x += spawnRange;
 			player.spawnRangeY.y += spawnRange;
 		}
-		if (!(transform.position.y >= player.spawnRangeY.x + 5f))
+		if (transform.position.y < player.spawnRangeY.x + 5f)
 		{
 			state = 0;
 			Spawn(1);
@@ -68,7 +68,7 @@ public class chunkSpawner : MonoBehaviour
 
 	public virtual void Spawn(int direction)
 	{
-		int index = default(int);
+		int index = 0;
 		GameObject spawned = null;
 		int starCount = (int)(spawnRange * 10f);
 		int asteroidCount = (int)(spawnRange * 2f);
@@ -79,27 +79,27 @@ public class chunkSpawner : MonoBehaviour
 			{
 				if (state == 0)
 				{
-					temp = new Vector3(transform.position.x + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), player.spawnRangeY.x - UnityEngine.Random.Range(0f, spawnRange), 0f);
+					temp = new Vector3(transform.position.x + UnityEngine.Random.Range(spawnRange, -spawnRange), player.spawnRangeY.x - UnityEngine.Random.Range(0f, spawnRange), 0f);
 				}
 				if (state == 1)
 				{
-					temp = new Vector3(transform.position.x + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), player.spawnRangeY.y + UnityEngine.Random.Range(0f, spawnRange), 0f);
+					temp = new Vector3(transform.position.x + UnityEngine.Random.Range(spawnRange, -spawnRange), player.spawnRangeY.y + UnityEngine.Random.Range(0f, spawnRange), 0f);
 				}
 			}
 			if (direction == 0)
 			{
 				if (state == 0)
 				{
-					temp = new Vector3(player.spawnRangeX.x - UnityEngine.Random.Range(0f, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), 0f);
+					temp = new Vector3(player.spawnRangeX.x - UnityEngine.Random.Range(0f, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, -spawnRange), 0f);
 				}
 				if (state == 1)
 				{
-					temp = new Vector3(player.spawnRangeX.y + UnityEngine.Random.Range(0f, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), 0f);
+					temp = new Vector3(player.spawnRangeX.y + UnityEngine.Random.Range(0f, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, -spawnRange), 0f);
 				}
 			}
 			if (direction == 3)
 			{
-				temp = new Vector3(transform.position.x + UnityEngine.Random.Range(-spawnRange, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, 0f - spawnRange), 0f);
+				temp = new Vector3(transform.position.x + UnityEngine.Random.Range(-spawnRange, spawnRange), transform.position.y + UnityEngine.Random.Range(spawnRange, -spawnRange), 0f);
 			}
 			index = UnityEngine.Random.Range(0, 2);
 			if (starCount > 0)

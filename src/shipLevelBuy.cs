@@ -31,7 +31,7 @@ public class shipLevelBuy : MonoBehaviour
 		buyTime += UnityEngine.Time.deltaTime;
 		scaleFactor = buyTime / maxBuyTime * 15f;
 		localLevelBuyPeriod.transform.localScale = new Vector3(scaleFactor, 1f, 1f);
-		if (!(buyTime <= maxBuyTime))
+		if (buyTime > maxBuyTime)
 		{
 			buyTime = 0f;
 			localLevelBuyPeriod.SetActive(false);

@@ -31,7 +31,7 @@ public class playerMovement : MonoBehaviour
 		}
 		if (UnityEngine.Input.GetAxis("Horizontal") != 0f && PlayerObject != null)
 		{
-			transform.RotateAround(PlayerObject.transform.position, UnityEngine.Vector3.forward, 50 * player.totalMobility * (0f - UnityEngine.Input.GetAxis("Horizontal")) * UnityEngine.Time.deltaTime);
+			transform.RotateAround(PlayerObject.transform.position, UnityEngine.Vector3.forward, 50 * player.totalMobility * -UnityEngine.Input.GetAxis("Horizontal") * UnityEngine.Time.deltaTime);
 		}
 	}
 
