@@ -16,7 +16,6 @@ public class menuButtons : MonoBehaviour
 
     void OnMouseDown()
     {
-        bool temp = true;
         if(this.name == "restartButton")
         {
             SceneManager.LoadScene(0);
@@ -29,7 +28,7 @@ public class menuButtons : MonoBehaviour
                 storeObject.SetActive(false);
                 closeStoreButtonObject.SetActive(false);
             }
-            else if(largeMenuObject.activeSelf == temp)
+            else if(largeMenuObject.activeSelf == true)
             {
                 largeMenuObject.SetActive(false);
             }
