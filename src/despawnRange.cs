@@ -17,7 +17,7 @@ public class despawnRange : MonoBehaviour
 	{
 		if (player.despawn == 1 && (transform.position.x > player.spawnRangeX.y || transform.position.x < player.spawnRangeX.x || transform.position.y > player.spawnRangeY.y || transform.position.y < player.spawnRangeY.x))
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 }

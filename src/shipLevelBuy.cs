@@ -28,7 +28,7 @@ public class shipLevelBuy : MonoBehaviour
 	public virtual void Update()
 	{
 		localLevelBuyPeriod.SetActive(true);
-		buyTime += UnityEngine.Time.deltaTime;
+		buyTime += Time.deltaTime;
 		scaleFactor = buyTime / maxBuyTime * 15f;
 		localLevelBuyPeriod.transform.localScale = new Vector3(scaleFactor, 1f, 1f);
 		if (buyTime > maxBuyTime)

@@ -24,14 +24,14 @@ public class playerMovement : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		if (UnityEngine.Input.GetAxis("Vertical") == 1f && PlayerObject != null)
+		if (Input.GetAxis("Vertical") == 1f && PlayerObject != null)
 		{
-			TempRB.AddForce(transform.up * (5 * player.totalSpeed) * UnityEngine.Input.GetAxis("Vertical") * UnityEngine.Time.deltaTime);
+			TempRB.AddForce(transform.up * (5 * player.totalSpeed) * Input.GetAxis("Vertical") * Time.deltaTime);
 			player.playerDirection = transform.localRotation.eulerAngles.z;
 		}
-		if (UnityEngine.Input.GetAxis("Horizontal") != 0f && PlayerObject != null)
+		if (Input.GetAxis("Horizontal") != 0f && PlayerObject != null)
 		{
-			transform.RotateAround(PlayerObject.transform.position, UnityEngine.Vector3.forward, 50 * player.totalMobility * -UnityEngine.Input.GetAxis("Horizontal") * UnityEngine.Time.deltaTime);
+			transform.RotateAround(PlayerObject.transform.position, Vector3.forward, 50 * player.totalMobility * -Input.GetAxis("Horizontal") * Time.deltaTime);
 		}
 	}
 

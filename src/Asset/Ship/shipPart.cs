@@ -39,7 +39,7 @@ public class shipPart : MonoBehaviour
 	{
 		if (PlayerObject == null)
 		{
-			UnityEngine.Object.Destroy(this);
+			Destroy(this);
 		}
 	}
 
@@ -83,7 +83,7 @@ public class shipPart : MonoBehaviour
 			{
 				player.Fluorite++;
 			}
-			UnityEngine.Object.Destroy(temp.gameObject);
+			Destroy(temp.gameObject);
 		}
 	}
 }
